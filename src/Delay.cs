@@ -16,6 +16,8 @@ public class Delay : MonoBehaviour {
 	
 	private void DelayFunc()
     {
+        // Disabled first, so showing the object doesn't run OnEnable and hide it again.
+        enabled = false;
         gameObject.SetActive(true);
     }
 }

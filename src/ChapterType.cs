@@ -1,0 +1,7 @@
+/// <summary>
+/// 章节类型 of a level; LevelInfor stores it and nothing reads a member.
+/// </summary>
+[System.Serializable]
+public enum ChapterType
+{
+}
