@@ -18,7 +18,7 @@ namespace UnityEngine
         private float normalizedTime;
 
         /// <summary>
-        /// The first state added is the default one, played when the Animator is enabled.
+        /// The first state added is the default one, played on the first frame after the Animator is enabled.
         /// </summary>
         public void AddState(string name, float length, params StateMachineBehaviour[] behaviours)
         {

@@ -7,7 +7,7 @@ public class EnemyTests
     /// <summary>
     /// An Enemy whose child Animator has the states of the first commit's behaviours, each 1 s long.
     /// </summary>
-    static Enemy MakeEnemy(out Animator animator)
+    static Enemy MakeEnemy()
     {
         if (!SoundManager.self)
         {
@@ -22,7 +22,6 @@ public class EnemyTests
         bodyAnimator.AddState("DizzinessOver", 1f, new DizzinessOverNormalEnemy());
         GameObject deadEffect = new GameObject("DeadEffect");
         deadEffect.SetActive(false);
-        animator = bodyAnimator;
         return Scene.Add<Enemy>(e =>
         {
             body.transform.parent = e.transform;
@@ -35,7 +34,7 @@ public class EnemyTests
     [Fact]
     public void DeadPlaysTheVoiceSlidesThenShowsTheEffect()
     {
-        Enemy enemy = MakeEnemy(out _);
+        Enemy enemy = MakeEnemy();
         enemy.deadAC = new AudioClip();
         enemy.AddForce(new Vector3(0, 0, -10));
         enemy.ChangeState(Enemy.StateType.Dead);
@@ -53,7 +52,7 @@ public class EnemyTests
     [Fact]
     public void DefensePushesAwayStopsAtAWallThenBacksOrDies()
     {
-        Enemy enemy = MakeEnemy(out _);
+        Enemy enemy = MakeEnemy();
         enemy.IsLookRight = true;
         enemy.ChangeState(Enemy.StateType.Defense);
         Engine.Step(0.05f);
@@ -78,10 +77,10 @@ public class EnemyTests
     [Fact]
     public void DizzinessFindsItsEnemyAndDizzinessOverTurnsItBack()
     {
-        Enemy enemy = MakeEnemy(out Animator animator);
+        Enemy enemy = MakeEnemy();
         DizzinessNormalEnemy dizziness = new DizzinessNormalEnemy();
-        animator.AddState("Stunned", 1f, dizziness);
-        animator.Play("Stunned");
+        enemy.animator.AddState("Stunned", 1f, dizziness);
+        enemy.animator.Play("Stunned");
         Assert.Same(enemy, typeof(DizzinessNormalEnemy).GetField("target", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dizziness));
 
         enemy.ChangeState(Enemy.StateType.DizzinessOver);
