@@ -16,5 +16,13 @@ public class CameraBlackSet : MonoBehaviour {
             CameraManager.Instance.ShowBlackCamera(false);
         }, ContinueTm, false);
     }
+
+    /// <summary>
+    /// Hides the black camera at once if the object is disabled before ContinueTm elapses.
+    /// </summary>
+    void OnDisable()
+    {
+        CameraManager.Instance.ShowBlackCamera(false);
+    }
    
 }

@@ -30,8 +30,11 @@ public class CameraDepthSet : MonoBehaviour
 
     void OnDisable()
     {
-        // Puts back the framing that SetCameraDepth saved.
-        CameraManager.Instance.SetCameraDepth(oriWidth, oriHeigh, oriDistance, oriSpeed, oriRotation);
+        // Puts back the framing that SetCameraDepth saved; in trigger mode only once it has run.
+        if (!isOnTriggle || isIn)
+        {
+            CameraManager.Instance.SetCameraDepth(oriWidth, oriHeigh, oriDistance, oriSpeed, oriRotation);
+        }
     }
 
 

@@ -20,6 +20,7 @@ public class CameraManager : MonoBehaviour
     public float tempSpeed;
 
     bool isShake;
+    Vector3 shakeOrigin;
 
     void Awake()
     {
@@ -70,7 +71,7 @@ public class CameraManager : MonoBehaviour
     {
         isShake = true;
         Transform tf = MainCamera.transform;
-        Vector3 origin = tf.localPosition;
+        shakeOrigin = tf.localPosition;
         int axis = shakeType == CameraShakeType.DepthShark ? 0 : (shakeType == CameraShakeType.VerticalShark ? 1 : 2);
         while (true)
         {
@@ -78,7 +79,7 @@ public class CameraManager : MonoBehaviour
             for (int i = 0; i < swings.Length; i++)
             {
                 bool isDoMove = true;
-                Move(tf, axis, origin[axis] + swings[i], i == 1 ? 2 * duration : duration).OnComplete(delegate() { isDoMove = false; });
+                Move(tf, axis, shakeOrigin[axis] + swings[i], i == 1 ? 2 * duration : duration).OnComplete(delegate() { isDoMove = false; });
                 while (isDoMove)
                 {
                     yield return null;
@@ -90,8 +91,22 @@ public class CameraManager : MonoBehaviour
             }
             strength -= attenuation * strength;
         }
-        tf.localPosition = origin;
+        tf.localPosition = shakeOrigin;
         isShake = false;
+    }
+
+    /// <summary>
+    /// Disabling stops the shake's coroutine, so a running shake ends here, back at its origin,
+    /// and the next request is not dropped.
+    /// </summary>
+    void OnDisable()
+    {
+        if (isShake)
+        {
+            MainCamera.transform.DOKill();
+            MainCamera.transform.localPosition = shakeOrigin;
+            isShake = false;
+        }
     }
 
     static Tweener Move(Transform tf, int axis, float endValue, float duration)

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 
 
 /// <summary>
@@ -384,8 +385,8 @@ public class ConfigData : MonoBehaviour
             temp.name = subVector[1];
             temp.minNum = int.Parse(subVector[2]);
             temp.maxNum = int.Parse(subVector[3]);
-            // float.Parse reads the rate with the current culture's decimal separator.
-            temp.achiveRate = float.Parse(subVector[4]);
+            // The rate is written with a '.' whatever the device's culture.
+            temp.achiveRate = float.Parse(subVector[4], CultureInfo.InvariantCulture);
             result.Add(temp);
         }
         return result;
@@ -401,9 +402,9 @@ public class ConfigData : MonoBehaviour
         TextAsset tx = (TextAsset)Resources.Load(path, typeof(TextAsset));
         Dictionary<string, Dictionary<string, string>> dic = new Dictionary<string, Dictionary<string, string>>();
 
-        // Rows are split on '\r' only. The '\n' of a "\r\n" ending stays at the start of the next
-        // row and is stripped below, along with every space, so no value or key can keep a space.
-        string[] arr = tx.text.Split(char.Parse("\r"));
+        // Rows are split on '\r' and '\n', and empty rows, such as after the file's last line
+        // break, are dropped. Every space is stripped below, so no value or key can keep a space.
+        string[] arr = tx.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
         if (arr.Length > 0)
         {
             string[] colum = arr[0].Replace("\r", string.Empty).Replace("\n", string.Empty).Replace(" ", string.Empty).Split(',');

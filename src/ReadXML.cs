@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Reflection;
 using System;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -75,11 +76,12 @@ public static  class ReadXML<T> where T:class
 		foreach(FieldInfo item in fields){
 			fieldName=item.Name;
 			// Only public fields named like an attribute are set, and the rest keep their
-			// defaults. Convert.ChangeType turns "5" into 5 for an int field.
+			// defaults. Convert.ChangeType turns "5" into 5 for an int field, and reads "0.1" with a
+			// '.' whatever the device's culture.
 			if(xml.Attribute(fieldName)!=null)
 			{
 				//将数据赋值给类
-				item.SetValue(target, Convert.ChangeType(xml.Attribute(fieldName).Value,item.FieldType) );
+				item.SetValue(target, Convert.ChangeType(xml.Attribute(fieldName).Value,item.FieldType,CultureInfo.InvariantCulture) );
 			}
 		}
 

@@ -137,8 +137,10 @@ public class SelectGroundCamera : MonoBehaviour
 
     void OnDisable()
     {
-        // Kills running tweens so the camera stops moving while disabled.
+        // Kills running tweens so the camera stops moving while disabled. A killed tween never
+        // completes, so isDoMove is cleared here.
         myTF.DOKill();
         isShake = false;
+        isDoMove = false;
     }
 }

@@ -15,6 +15,10 @@ public class CameraTests
         Assert.True(rig.blackCamera.activeSelf);
         Engine.Step(0.6f);
         Assert.False(rig.blackCamera.activeSelf);
+
+        CameraBlackSet cut = Scene.Add<CameraBlackSet>(b => b.ContinueTm = 1f);
+        cut.gameObject.SetActive(false);
+        Assert.False(rig.blackCamera.activeSelf);
     }
 
     [Fact]
@@ -51,6 +55,8 @@ public class CameraTests
         player.AddComponent<Player>();
         Collider playerCollider = player.AddComponent<Collider>();
 
+        depth.gameObject.SetActive(false);
+        depth.gameObject.SetActive(true);
         Assert.Equal(1, rig.tempWidth);
         depth.gameObject.SendMessage("OnTriggerEnter", other);
         Assert.Equal(1, rig.tempWidth);
@@ -109,6 +115,14 @@ public class CameraTests
         Scene.Add<CameraShakeSet>(s => Shake(s, CameraShakeSet.CameraType.MainCamera, CameraShakeType.DepthShark));
         Assert.Equal(new[] { 1f, 0.5f, 0.25f }, Peaks(() => rig.MainCamera.transform.localPosition.x, i => { }));
         Assert.Equal(Vector3.zero, rig.MainCamera.transform.localPosition);
+
+        rig.CameraShake(CameraShakeType.DepthShark, 1, 0.5f, 0.2f, 0.1f);
+        Scene.Steps(2, 0.03f);
+        rig.gameObject.SetActive(false);
+        rig.gameObject.SetActive(true);
+        rig.CameraShake(CameraShakeType.DepthShark, 1, 0.5f, 0.2f, 0.1f);
+        Assert.Equal(new[] { 1f, 0.5f, 0.25f }, Peaks(() => rig.MainCamera.transform.localPosition.x, i => { }));
+        Assert.Equal(Vector3.zero, rig.MainCamera.transform.localPosition);
     }
 
     static void Shake(CameraShakeSet set, CameraShakeSet.CameraType cameraType, CameraShakeType shakeType)
@@ -158,6 +172,13 @@ public class CameraTests
         });
         Assert.Equal(new[] { 1f, 0.5f, 0.25f }, peaks);
         Assert.Equal(Vector3.zero, camera.transform.localPosition);
+
+        camera.CameraShake(CameraShakeType.DepthShark, 1, 0.5f, 0.2f, 0.1f);
+        Scene.Steps(2, 0.03f);
+        camera.gameObject.SetActive(false);
+        camera.gameObject.SetActive(true);
+        camera.CameraShake(CameraShakeType.DepthShark, 1, 0.5f, 0.2f, 0.1f);
+        Assert.Equal(new[] { 1f, 0.5f, 0.25f }, Peaks(() => camera.transform.localPosition.x, i => { }));
     }
 
     [Fact]

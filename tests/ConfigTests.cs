@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -55,6 +56,7 @@ public class ConfigTests
         Assert.Equal(3, items[0].maxNum);
         Assert.Equal(0.1f, items[1].achiveRate);
         Assert.Throws<FormatException>(() => new ConfigData().GetItemList(""));
+        InCommaCulture(() => Assert.Equal(0.5f, new ConfigData().GetItemList("1001,Potion,1,3,0.5")[0].achiveRate));
     }
 
     [Fact]
@@ -62,21 +64,41 @@ public class ConfigTests
     {
         string folder = Path.Combine(AppContext.BaseDirectory, "Resources", "Txt");
         Directory.CreateDirectory(folder);
-        File.WriteAllText(Path.Combine(folder, "Roles.txt"), "id, name ,hp\r\n1,A, 10\r\n2,B B,20");
+        File.WriteAllText(Path.Combine(folder, "Roles.txt"), "id, name ,hp\r\n1,A, 10\r\n2,B B,20\r\n");
+        File.WriteAllText(Path.Combine(folder, "Lf.txt"), "id,hp\n1,10\n");
         var table = new ConfigData().ReadTxt("Txt/Roles");
         Assert.Equal(new[] { "1", "2" }, table.Keys);
         Assert.Equal("10", table["1"]["hp"]);
         Assert.Equal("BB", table["2"]["name"]);
+        Assert.Equal("10", new ConfigData().ReadTxt("Txt/Lf")["1"]["hp"]);
     }
 
     [Fact]
     public void LoadAllXmlFillsEveryTable()
     {
-        LoadXml.mInstance.LoadAllXml();
+        InCommaCulture(() => LoadXml.mInstance.LoadAllXml());
         List<XmlObject> tables = XmlObjects.mInstance.list;
         Assert.Equal(13, tables.Count);
         Assert.All(tables, t => Assert.Equal(2, t.rows.Count));
         Assert.Equal("Hero1", ((Hero_Data)tables[0].rows[0]).name);
+        Assert.Equal(0.1f, ((Hero_Data)tables[0].rows[0]).critRate);
         Assert.Equal("Daily", ((GiftData)tables[12].rows[1]).name);
+    }
+
+    /// <summary>
+    /// Runs act where the current culture writes decimals with a comma.
+    /// </summary>
+    static void InCommaCulture(Action act)
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            act();
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 }
