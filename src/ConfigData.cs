@@ -87,25 +87,25 @@ public class ConfigData : MonoBehaviour
     }
 
     /// <summary>
-    /// Replaces every table with a fresh one. The paths must match the constants in ConstData,
-    /// relative to a Resources folder and without file extension.
+    /// Replaces every table with a fresh one, read from the ConstData paths: relative to a
+    /// Resources folder and without file extension.
     /// </summary>
     public void loadConfigData()
     {
        
-        roleConfigData = GetRoleDicConfig(ReadXML<Hero_Data>.ReadElements("ConfigData/Hero_Data"));
-        enemyConfigdata = GetEnemyDicConf(ReadXML<Monster_Data>.ReadElements("ConfigData/Monster_Data"));
-        petConfigData = GetPetDicConfig(ReadXML<Pet_Data>.ReadElements("ConfigData/Pet_Data"));
-        propertyDamageConfigData = GetpropertyDamageDicConf(ReadXML<PropertyDamage_Data>.ReadElements("ConfigData/PropertyDamage_Data"));
-        itemConfigData = GetItemDicConfig(ReadXML<Item_Data>.ReadElements("ConfigData/Item_Data"));
-        equipConfigData = GetEquipDicConfig(ReadXML<Equip_Data>.ReadElements("ConfigData/Equip_Data"));
-        skillDamageConfigData = GetSkillDamdgeDicConf(ReadXML<SkillDamdge>.ReadElements("ConfigData/SkillDamage_Data"));
-        skillUpConfigData = GetSSkillLevelUpDicConf(ReadXML<SkillLevelUp_Data>.ReadElements("ConfigData/SkillLevelUp_Data"));
-        levelProduceConfigData = GetStageProduceDicConf(ReadXML<StageProduce_Data>.ReadElements("ConfigData/StageProduce_Data"));
-        rewardsConfigData = GetRewardsDicConf(ReadXML<Rewards_Data>.ReadElements("ConfigData/Rewards_Data"));
-		hallowConfigData = GetHallowDicConf(ReadXML<HallowData>.ReadElements("ConfigData/Hallow_Data"));
-		starsUpConfigData = GetStarsUpCostDicConf(ReadXML<StarsUpCostData>.ReadElements("ConfigData/StarUpCost_Data"));
-        giftConfigData = GetGiftDicConfig(ReadXML<GiftData>.ReadElements("ConfigData/Gift_Data"));
+        roleConfigData = GetRoleDicConfig(ReadXML<Hero_Data>.ReadElements(ConstData.RoleCofigDataPath));
+        enemyConfigdata = GetEnemyDicConf(ReadXML<Monster_Data>.ReadElements(ConstData.EnemyCofigDataPath));
+        petConfigData = GetPetDicConfig(ReadXML<Pet_Data>.ReadElements(ConstData.PetCofigDataPath));
+        propertyDamageConfigData = GetpropertyDamageDicConf(ReadXML<PropertyDamage_Data>.ReadElements(ConstData.PropertyDamageCofigDataPath));
+        itemConfigData = GetItemDicConfig(ReadXML<Item_Data>.ReadElements(ConstData.ItemCofigDataPath));
+        equipConfigData = GetEquipDicConfig(ReadXML<Equip_Data>.ReadElements(ConstData.EquipCofigDataPath));
+        skillDamageConfigData = GetSkillDamdgeDicConf(ReadXML<SkillDamdge>.ReadElements(ConstData.SkillDamageCofigDataPath));
+        skillUpConfigData = GetSSkillLevelUpDicConf(ReadXML<SkillLevelUp_Data>.ReadElements(ConstData.SkillLevelUpCofigDataPath));
+        levelProduceConfigData = GetStageProduceDicConf(ReadXML<StageProduce_Data>.ReadElements(ConstData.StageProduceCofigDataPath));
+        rewardsConfigData = GetRewardsDicConf(ReadXML<Rewards_Data>.ReadElements(ConstData.RewardsCofigDataPath));
+		hallowConfigData = GetHallowDicConf(ReadXML<HallowData>.ReadElements(ConstData.HallowCofigDataPath));
+		starsUpConfigData = GetStarsUpCostDicConf(ReadXML<StarsUpCostData>.ReadElements(ConstData.StarsUpCostCofigDataPath));
+        giftConfigData = GetGiftDicConfig(ReadXML<GiftData>.ReadElements(ConstData.GiftCofigDataPath));
     }
 
 

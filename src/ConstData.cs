@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Shared constants. The table paths repeat the literals read in ConfigData.loadConfigData.
+/// Shared constants, among them the Resources paths of the design tables.
 /// </summary>
 public class ConstData
 {
