@@ -57,20 +57,20 @@ public class ConstData
 
 
     //环境碰撞Layer
-    public static LayerMask DefaultLayerMask = (LayerMask)(1 << DefaultLayer);
+    public static LayerMask DefaultLayerMask = 1 << DefaultLayer;
     /// <summary>
     /// NameToLayer gives -1 for an unknown name. C# masks an int shift count to five bits, so 1
     /// &lt;&lt; -1 becomes 1 &lt;&lt; 31 rather than an empty mask.
     /// </summary>
-    public static LayerMask PlayerLayerMask = (LayerMask)(1 << PlayerLayer);
-    public static LayerMask GroundLayerMask = (LayerMask)(1 << GroundLayer);
-    public static LayerMask EnemyLayerMask = (LayerMask)(1 << EnemyLayer);
-    public static LayerMask BoardLayerMask = (LayerMask)(1 << BoardLayer);
-    public static LayerMask PetLayerMask = (LayerMask)(1 << PetLayer);
-    public static LayerMask TriggerLayerMask = (LayerMask)(1 << TriggerLayer);
-    public static LayerMask VehicleLayerMask = (LayerMask)(1 << VehicleLayer);
-    public static LayerMask BridgeLayerMask = (LayerMask)(1 << BridgeLayer);
-    public static LayerMask ShieldLayerMask = (LayerMask)(1 << ShieldLayer);
+    public static LayerMask PlayerLayerMask = 1 << PlayerLayer;
+    public static LayerMask GroundLayerMask = 1 << GroundLayer;
+    public static LayerMask EnemyLayerMask = 1 << EnemyLayer;
+    public static LayerMask BoardLayerMask = 1 << BoardLayer;
+    public static LayerMask PetLayerMask = 1 << PetLayer;
+    public static LayerMask TriggerLayerMask = 1 << TriggerLayer;
+    public static LayerMask VehicleLayerMask = 1 << VehicleLayer;
+    public static LayerMask BridgeLayerMask = 1 << BridgeLayer;
+    public static LayerMask ShieldLayerMask = 1 << ShieldLayer;
 
     //角色相关常量
     public static int MaxEquitmentCount = 20;

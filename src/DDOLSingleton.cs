@@ -18,7 +18,7 @@ public abstract class DDOLSingleton<T> : MonoBehaviour where T:DDOLSingleton<T>
 					go = new GameObject("DDOLGameObject");
 					DontDestroyOnLoad (go);
 				} 
-				instance = go.AddComponent<T>() as T;
+				instance = go.AddComponent<T>();
 			}
 			return instance;
 		}
