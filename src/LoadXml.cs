@@ -13,8 +13,8 @@ public class LoadXml:Singleton<LoadXml>
 	public void LoadAllXml()
 	{
 		// Calls LoadData on every entry of XmlObjects.list, in list order.
-		for (int i = 0; i < Singleton<XmlObjects>.mInstance.list.Count; i++) {
-			Singleton<XmlObjects>.mInstance.list [i].LoadData ();
+		for (int i = 0; i < XmlObjects.mInstance.list.Count; i++) {
+			XmlObjects.mInstance.list [i].LoadData ();
 		}
 	}
 }

@@ -26,7 +26,7 @@ public abstract class Singleton<T> where T: class,new() {
 			{
 				// Init runs inside the constructor before instance is assigned, so Init must not
 				// read mInstance.
-				instance = System.Activator.CreateInstance<T>();
+				instance = new T();
 			}
 			return instance;
 		}
