@@ -42,8 +42,6 @@ public class GoodManager : Singleton<GoodManager> {
 
 	public void RemoveGood(int key){
 		if (dicGoods.ContainsKey (key)) {
-			BaseGood baseGood=dicGoods[key];
-			baseGood=null;
 			dicGoods.Remove (key);
 		}
 	}

@@ -71,7 +71,7 @@ public class SelectGroundCamera : MonoBehaviour
                     else if (!isDoMove)
                     {
                         isDoMove = true;
-                        myTF.DOLocalMoveX(shakeNowStrength, tempDurtion, false).OnComplete(delegate() { isDoMove = false; }); ;
+                        myTF.DOLocalMoveX(shakeNowStrength, tempDurtion, false).OnComplete(delegate() { isDoMove = false; });
                     }
                     break;
                 case CameraShakeType.HorizontalShark:
@@ -82,7 +82,7 @@ public class SelectGroundCamera : MonoBehaviour
                     else if (!isDoMove)
                     {
                         isDoMove = true;
-                        myTF.DOLocalMoveZ(shakeNowStrength, tempDurtion, false).OnComplete(delegate() { isDoMove = false; }); ;
+                        myTF.DOLocalMoveZ(shakeNowStrength, tempDurtion, false).OnComplete(delegate() { isDoMove = false; });
                     }
                     break;
                 case CameraShakeType.VerticalShark:
@@ -93,7 +93,7 @@ public class SelectGroundCamera : MonoBehaviour
                     else if (!isDoMove)
                     {
                         isDoMove = true;
-                        myTF.DOLocalMoveY(shakeNowStrength, tempDurtion, false).OnComplete(delegate() { isDoMove = false; }); ;
+                        myTF.DOLocalMoveY(shakeNowStrength, tempDurtion, false).OnComplete(delegate() { isDoMove = false; });
                     }
                     break;
             }
