@@ -14,7 +14,7 @@ public class LogWriter {
 	{
 		try
 		{
-			_logWriter = new Action<string, E_LogLevel,bool>(this.Write);
+			_logWriter = Write;
 		}
 		catch(Exception ex)
 		{
