@@ -407,12 +407,12 @@ public class ConfigData : MonoBehaviour
         string[] arr = tx.text.Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
         if (arr.Length > 0)
         {
-            string[] colum = arr[0].Replace("\r", string.Empty).Replace("\n", string.Empty).Replace(" ", string.Empty).Split(',');
+            string[] colum = arr[0].Replace(" ", string.Empty).Split(',');
          
             for (int i = 1; i < arr.Length; i++)
             {
                 Dictionary<string, string> dic1 = new Dictionary<string, string>();
-                string[] s = arr[i].Replace("\r", string.Empty).Replace("\n", string.Empty).Replace(" ", string.Empty).Split(',');
+                string[] s = arr[i].Replace(" ", string.Empty).Split(',');
                 
                 // Every row needs at least as many fields as the header, or s[j] throws. A
                 // repeated column name or row key makes Add throw.
